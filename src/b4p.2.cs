@@ -375,7 +375,7 @@ namespace Telnorel
 						// The element number in the message counts from 1. For example, an error
 						// in element index 0 is reported as "1".
 						if (Other.IsNumber(((var__main_spattern==null?(string[])null:(string[])var__main_spattern)[(int)(varER==""?0:double.Parse(varER,cul))]))=="false"){
-							((int)System.Windows.Forms.MessageBox.Show((string)((string)(var__lang_allgpattern_error03) + (string)((string)(" ") + (string)((string)((double)((varER==""?0:double.Parse(varER,cul)) + (double)(1)).ToString(cul)) + (string)((string)(" ") + (string)(var__lang_allgpattern_error04))))), (string)("VibroCFG"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+							((int)System.Windows.Forms.MessageBox.Show((string)((string)(var__lang_allgpattern_error03) + (string)((string)(" ") + (string)((string)(((double)((varER==""?0:double.Parse(varER,cul)) + (double)(1))).ToString(cul)) + (string)((string)(" ") + (string)(var__lang_allgpattern_error04))))), (string)("VibroCFG"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 							var__return = "true";
 							((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
 						}

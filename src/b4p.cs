@@ -204,6 +204,7 @@ namespace Telnorel
 					// file path on a desktop platform.
 					if (Environment.OSVersion.Platform != PlatformID.WinCE) { cPPC = "false"; }
 				}
+				else if (b4pdir.StartsWith("file:")) { b4pdir = b4pdir.Remove(0, 5); }  //Remove file: (Mono)
 
 				var__main_args = args;
 				autoScale = true;
