@@ -155,6 +155,7 @@ namespace Telnorel
         // rooted, so the Combine calls below resolve to m itself.
         m = b4pdir + "\\VIBRO.INI";
         var__inidatei_firststart = "2";
+        var__inidatei_vibratornr = "1";
         var__inidatei_phoneaktiv = "1";
         var__inidatei_phoneprofilenormal = "1";
         var__inidatei_phoneprofilesilent = "0";

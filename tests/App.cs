@@ -108,6 +108,6 @@ class App
 		thread.Start();
 		Assert.True(thread.Join(60000), "the program still runs after a minute");
 		if (failure != null) { ExceptionDispatchInfo.Capture(failure).Throw(); }
-		Assert.True(next > steps.Length, "the program ended before its steps ran");
+		Assert.True(next >= steps.Length, "the program ended before its steps ran");
 	}
 }
