@@ -9,7 +9,8 @@ namespace dzHW
 	{
 		/// <summary>
 		/// The file names of the running programs. A script's interpreter is not what the phone
-		/// listed, so the name is the one the kernel keeps for the process, such as VIBRO.EXE.
+		/// listed, so the name is the one the kernel keeps for the process, such as VIBRO.EXE;
+		/// a program that has ended meanwhile has none.
 		/// </summary>
 		public string[] GetProcesses()
 		{
@@ -32,7 +33,7 @@ namespace dzHW
 		static string Name(Process process)
 		{
 			try { return File.ReadAllText("/proc/" + process.Id + "/comm").Trim(); }
-			catch (IOException) { return process.ProcessName; }
+			catch (IOException) { return ""; }
 		}
 	}
 }
