@@ -146,5 +146,23 @@ namespace Telnorel.EnhancedControls
 		public string imageMode { set { BackgroundImageLayout = value == "cstretchimage" ? ImageLayout.Stretch : ImageLayout.None; } }
 
 		public void AddEvents() { Click += delegate { b4p.CEnhancedObject.RunSub(name + "_click"); }; }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.Clear(BackColor);
+			if (BackgroundImage != null)
+			{
+				if (BackgroundImageLayout == ImageLayout.Stretch) e.Graphics.DrawImage(BackgroundImage, ClientRectangle);
+				else e.Graphics.DrawImage(BackgroundImage, 0, 0, BackgroundImage.Width, BackgroundImage.Height);
+			}
+			ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+			using (StringFormat format = new StringFormat())
+			using (Brush brush = new SolidBrush(ForeColor))
+			{
+				format.Alignment = StringAlignment.Center;
+				format.LineAlignment = StringAlignment.Center;
+				e.Graphics.DrawString(Text, Font, brush, new PointF(Width / 2f, Height / 2f), format);
+			}
+		}
 	}
 }
