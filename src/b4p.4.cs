@@ -507,12 +507,19 @@ public partial class b4p {
          var___inidatei_logfilename = b4pdir + "\\" + var__inidatei_sname + ".LOG"; 
          
          htStreams.Add("_inidatei_con1", new CStreamWriter(System.IO.Path.Combine(b4pdir, var___inidatei_logfilename), true, System.Text.Encoding.UTF8));
-         ((System.IO.StreamWriter)htStreams["_inidatei_con1"]).WriteLine(var__inidatei_stext);
-         if (htStreams.Contains("_inidatei_con1")) 
+         try 
          {
-            ((IStream)htStreams["_inidatei_con1"]).Close();
-            htStreams.Remove("_inidatei_con1");
-            System.GC.Collect();
+            ((System.IO.StreamWriter)htStreams["_inidatei_con1"]).WriteLine(var__inidatei_stext);
+         }
+         finally 
+         {
+            if (htStreams.Contains("_inidatei_con1")) 
+            {
+               IStream var___inidatei_con1 = (IStream)htStreams["_inidatei_con1"];
+               htStreams.Remove("_inidatei_con1");
+               var___inidatei_con1.Close();
+               System.GC.Collect();
+            }
          }
          __inidatei_writelog = ""; 
       } 

@@ -529,9 +529,10 @@ var__inidatei_iniwrite += "\r\n";
 // values.
 var__inidatei_iniwrite = var__inidatei_iniwrite.Replace(" ", "");
 htStreams.Add((object)"_inidatei_con1", (object)new CStreamWriter (Path.Combine(b4pdir, var__inidatei_todatei), false, Encoding.ASCII));
-((StreamWriter)htStreams["_inidatei_con1"]).WriteLine(var__inidatei_iniwrite);
-// Closes the stream and removes its key so a later save can add it again.
-if ( htStreams.Contains((object)"_inidatei_con1")) {((IStream)htStreams["_inidatei_con1"]).Close();htStreams.Remove((object)"_inidatei_con1");GC.Collect();}
+try {((StreamWriter)htStreams["_inidatei_con1"]).WriteLine(var__inidatei_iniwrite);}
+// Removes the key and closes the stream even when the write or the close fails, so a later save
+// can add it again.
+finally {if ( htStreams.Contains((object)"_inidatei_con1")) {IStream var__inidatei_con1 = (IStream)htStreams["_inidatei_con1"];htStreams.Remove((object)"_inidatei_con1");var__inidatei_con1.Close();GC.Collect();}}
 return "";
 } catch ( Exception e ) { ShowError(e, "__inidatei_iniwrite"); return "";}
 }

@@ -173,7 +173,8 @@ namespace Telnorel
             this.__main_frmmain.Text = "VibroCFG";
             this.__main_frmmain.BackColor = Color.FromArgb(-2302756);
             // The whole form area is painted in the back colour as soon as the form is created.
-            this.__main_frmmain.graphics.FillRectangle(new SolidBrush(this.__main_frmmain.BackColor), 0, 0, this.__main_frmmain.Width, this.__main_frmmain.Height);
+            using (SolidBrush brush = new SolidBrush(this.__main_frmmain.BackColor))
+                this.__main_frmmain.graphics.FillRectangle(brush, 0, 0, this.__main_frmmain.Width, this.__main_frmmain.Height);
             this.__main_frmmain.AddEvents();
             this.htControls.Add("__main_frmmain", this.__main_frmmain);
             // The images are added in a fixed order, so they sit at positions 0 to 4 in this
