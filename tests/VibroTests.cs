@@ -7,13 +7,15 @@ using Xunit;
 public class VibroTests : IDisposable
 {
 	/// <summary>
-	/// The ids of the running VIBRO.EXE stand-ins, by the name the kernel keeps for them.
+	/// The ids of the running VIBRO.EXE stand-ins, by the name the kernel keeps for them. A child
+	/// that a stand-in forks for its sleep keeps that name until it runs sleep, so it is skipped.
 	/// </summary>
 	static int[] Services()
 	{
-		return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(id => id.All(char.IsDigit))
+		int[] ids = Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(id => id.All(char.IsDigit))
 			.Where(id => { try { return File.ReadAllText("/proc/" + id + "/comm").Trim() == "VIBRO.EXE"; } catch (IOException) { return false; } })
 			.Select(int.Parse).ToArray();
+		return ids.Where(id => { try { return !ids.Contains(int.Parse(File.ReadAllText("/proc/" + id + "/stat").Split(')').Last().Split(' ')[2])); } catch (IOException) { return false; } }).ToArray();
 	}
 
 	public void Dispose()
