@@ -10,7 +10,6 @@ using System.Globalization;
 
 namespace Telnorel
 {
-    /// <MetaDataID>{6175008f-4c23-41d3-a722-363bbb1c9020}</MetaDataID>
     public partial class b4p
     {
         /// <summary>
@@ -21,7 +20,6 @@ namespace Telnorel
 
 
         #region main_zahlenbuttonzurueck 
-        /// <MetaDataID>{d5ebfa1f-f15a-4dc4-a607-20f08e05922a}</MetaDataID>
         public delegate string del0();
         /// <summary>
         /// This applies the edited number according to var__main_izahlenauswahl: "1" for the
@@ -127,7 +125,6 @@ namespace Telnorel
 
         #region initialize constructor
 
-        /// <MetaDataID>{7b9d9187-5f4a-4ffc-bb4e-b4960d0fd876}</MetaDataID>
         private void initialize()
         {
             // Each handler is registered under its own name, and the delegate type must match the
@@ -188,23 +185,17 @@ namespace Telnorel
             this.htControls.Add("__main_imagelist", this.__main_imagelist);
         }
         #endregion
-        #region main_zahlentextbox_keypress 
-        /// <MetaDataID>{b349064b-2100-4afa-9b3b-fafbd8084c24}</MetaDataID>
+        #region main_patterntextbox_keypress 
         public delegate string del1(string a);
         #endregion
 
-        #region errr
-        /// <MetaDataID>{ea525951-88a9-4055-b57b-771b6999d163}</MetaDataID>
         public delegate string del3(string a, string b, string c);
-        #endregion
         #region inidatei_writelog 
-        /// <MetaDataID>{10f21e4d-8e57-40dc-980d-66f745150c37}</MetaDataID>
         public delegate string del2(string a, string b);
         #endregion
 
 
     }
-    /// <MetaDataID>{971dabd1-598f-44b3-9396-e45241e70ab2}</MetaDataID>
     public  partial class b4p
     {
         public static double scaleX = 1;
@@ -215,7 +206,6 @@ namespace Telnorel
 
 
     }
-	/// <MetaDataID>{487a48b5-115b-4e77-8a61-4e2810b9836c}</MetaDataID>
 	public class CStreamRandom : System.IO.FileStream, IStream
 	{   
          public CStreamRandom(string path,System.IO.FileMode fileMode,System.IO.FileAccess fileAccess):base(path,   fileMode,  fileAccess)
@@ -223,7 +213,6 @@ namespace Telnorel
         }
          }
 
-    /// <MetaDataID>{9393eae8-056a-445e-a94e-6dca746050af}</MetaDataID>
     public class CStreamReader : System.IO.StreamReader, IStream
     {
         public CStreamReader(string path, Encoding encoding)
@@ -232,7 +221,6 @@ namespace Telnorel
         }
     }
 
-    /// <MetaDataID>{9e2fe6b4-5ee4-4b79-95d0-a0b5df9cd87c}</MetaDataID>
     public class CStreamWriter : System.IO.StreamWriter, IStream
     {
         public CStreamWriter(string path, bool append, Encoding encoding)
@@ -240,7 +228,6 @@ namespace Telnorel
         {
         }
     }
-	/// <MetaDataID>{f402ff99-2b01-4062-9e2c-b637d3fd6e0b}</MetaDataID>
 	public class CCompareNumbers:System.Collections.IComparer
 	{
 		public CCompareNumbers():base()
@@ -253,7 +240,6 @@ namespace Telnorel
 			return double.Parse(x.ToString(),b4p.cul).CompareTo(double.Parse(y.ToString(),b4p.cul));
 		}
     }
-	/// <MetaDataID>{cecdc1e2-8cdb-4a09-bf06-e9daeec60774}</MetaDataID>
 	public class CHtControls:System.Collections.Hashtable
 	{
 		public static  bool shouldScale = false;
@@ -266,11 +252,8 @@ namespace Telnorel
 			if (!shouldScale)
 				return ;
 			//Μορφοποίηση Form 
-			{
-				object _item_=value;
-				if(_item_ is System.Windows.Forms.Control)
-					Other.ScaleControls((System.Windows.Forms.Control)_item_);
-			}
+			if(value is System.Windows.Forms.Control)
+				Other.ScaleControls((System.Windows.Forms.Control)value);
 		}
 	}
 }
