@@ -122,8 +122,8 @@ namespace Telnorel
         (object)"__main_aboutbuttonzurueck"]).propName);
         ((ArrayList)htControls[(object)"__main_dirliste"]).Clear();
         return "";
-      } catch (Exception e78) {
-        ShowError(e78, "__main_destroyoberflaeche");
+      } catch (Exception e) {
+        ShowError(e, "__main_destroyoberflaeche");
         return "";
       }
     }
@@ -135,25 +135,21 @@ namespace Telnorel
     /// </summary>
     private string __inidatei_iniread()
     {
-      string a = "";
-      string b = "";
-      string c = "";
-      string d = "";
-      string e = "";
-      string g = "";
-      string m = "";
-      string n = "";
-      string o = "";
-      string p = "";
-      string q = "";
-      bool r;
-      string s;
-      double t, u, v, w, x, y;
-      string aa;
+      string position = "";
+      string index = "";
+      string key = "";
+      string firstLine = "";
+      string fileName = "";
+      string line = "";
+      string value = "";
+      string nextLine = "";
+      bool matched;
+      string selector;
+      double phoneLastIndex, phoneCounter, smsLastIndex, smsCounter, emailLastIndex, emailCounter;
       try {
-        // m is already a full path. Path.Combine returns its second argument when that argument is
-        // rooted, so the Combine calls below resolve to m itself.
-        m = b4pdir + "\\VIBRO.INI";
+        // fileName is already a full path. Path.Combine returns its second argument when that
+        // argument is rooted, so the Combine calls below resolve to fileName itself.
+        fileName = b4pdir + "\\VIBRO.INI";
         var__inidatei_firststart = "2";
         var__inidatei_vibratornr = "1";
         var__inidatei_phoneaktiv = "1";
@@ -174,320 +170,303 @@ namespace Telnorel
         // The pattern arrays and their anzarray counts are set together. Any code that changes a
         // pattern must also refresh its count, as the PATTERN branches do.
         var__inidatei_phonepattern = new string[]{"500","500"};
-        var__inidatei_phoneanzarray = ((System.Array)var__inidatei_phonepattern).GetLength(0).
-        ToString((System.IFormatProvider)cul);
+        var__inidatei_phoneanzarray = ((System.Array)var__inidatei_phonepattern).GetLength(0).ToString(cul);
         var__inidatei_smspattern = new string[]{"200","200"};
-        var__inidatei_smsanzarray = ((System.Array)var__inidatei_smspattern).GetLength(0).ToString(
-        (System.IFormatProvider)cul);
+        var__inidatei_smsanzarray = ((System.Array)var__inidatei_smspattern).GetLength(0).ToString(cul);
         var__inidatei_emailpattern = new string[]{"200","200"};
-        var__inidatei_emailanzarray = ((System.Array)var__inidatei_emailpattern).GetLength(0).
-        ToString((System.IFormatProvider)cul);
+        var__inidatei_emailanzarray = ((System.Array)var__inidatei_emailpattern).GetLength(0).ToString(cul);
         var__inidatei_debug = "0";
-        if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, m)).ToString((System.IFormatProvider)
-        cul).ToLower(cul).ToLower(cul)=="true") {
+        if (System.IO.File.Exists(System.IO.Path.Combine(b4pdir, fileName)).ToString(cul).ToLower(cul)=="true") {
           // The stream is kept in htStreams under a fixed key and removed after reading. An entry
           // left behind by an earlier failed read would make this Add throw.
-          htStreams.Add((object)"_inidatei_con1", (object)new CStreamReader(System.IO.Path.Combine(
-          b4pdir, m), System.Text.Encoding.ASCII));
-          g = ((System.IO.StreamReader)htStreams[(object)"_inidatei_con1"]).ReadLine();
+          htStreams.Add("_inidatei_con1", new CStreamReader(System.IO.Path.Combine(
+          b4pdir, fileName), System.Text.Encoding.ASCII));
+          firstLine = ((System.IO.StreamReader)htStreams["_inidatei_con1"]).ReadLine();
           // "@eof@" marks the end of the file, so a line whose text is exactly "@eof@" also stops
           // the loop.
-          o = (g == null?"@eof@": g);
-          while (!(LCompareEqual(o, "@eof@"))) {
-            // a holds the position of the first "=" as text. A line without "=" gives "-1" and is
+          line = (firstLine == null?"@eof@": firstLine);
+          while (!(LCompareEqual(line, "@eof@"))) {
+            // position holds the first "=" as text. A line without "=" gives "-1" and is
             // skipped entirely.
-            a = o.IndexOf("=", (int)0).ToString((System.IFormatProvider)cul);
-            if (!(LCompareEqual(a, (-1).ToString((System.IFormatProvider)cul)))) {
+            position = line.IndexOf("=", 0).ToString(cul);
+            if (!(LCompareEqual(position, (-1).ToString(cul)))) {
               // The key is the text before the first "=", upper-cased with all spaces removed, so
               // "Phone Pattern = 500, 200" gives the key PHONEPATTERN.
-              c = Other.SubString(o, (int)0, (int)(a == ""? 0: double.Parse(a,
-              (System.IFormatProvider)cul))).ToUpper(cul).Replace(" ", "");
+              key = Other.SubString(line, 0, (int)(position == ""? 0: double.Parse(position, cul))).ToUpper(cul).Replace(" ", "");
               // The value is the text after "=" with every space removed, including inner ones. In
               // the example above the value becomes "500,200".
-              p = Other.SubString(o, (int)((a == ""? 0: double.Parse(a,
-              (System.IFormatProvider)cul))+1), (int)(o.Length-(a == ""? 0: double.Parse(a,
-              (System.IFormatProvider)cul)))).Replace(" ", "");
-              r = false;
-              s = c;
+              value = Other.SubString(line, (int)((position == ""? 0: double.Parse(position, cul))+1), (int)(line.Length-(position == ""? 0: double.Parse(position, cul)))).Replace(" ", "");
+              matched = false;
+              selector = key;
               // This loop runs at most twice. A non-empty key breaks out after the first pass
               // whether or not it matched. An empty key, as in a line "=5", is replaced by "0",
               // matches nothing and then breaks.
               while (true) {
-                if (s=="FIRSTSTART") {
+                if (selector=="FIRSTSTART") {
                   // An empty or non-numeric FIRSTSTART, DEBUG or VIBRATORNR value is stored as
                   // "1", not as the default.
-                  if (!(LCompareEqual(p, ""))&&Other.IsNumber(p).ToLower(cul)=="true") {
-                    var__inidatei_firststart = p;
+                  if (!(LCompareEqual(value, ""))&&Other.IsNumber(value).ToLower(cul)=="true") {
+                    var__inidatei_firststart = value;
                   } else {
                     var__inidatei_firststart = "1";
                   }
-                  r = true;
-                } else if (s=="DEBUG") {
-                  if (!(LCompareEqual(p, ""))&&Other.IsNumber(p).ToLower(cul)=="true") {
-                    var__inidatei_debug = p;
+                  matched = true;
+                } else if (selector=="DEBUG") {
+                  if (!(LCompareEqual(value, ""))&&Other.IsNumber(value).ToLower(cul)=="true") {
+                    var__inidatei_debug = value;
                   } else {
                     var__inidatei_debug = "1";
                   }
-                  r = true;
-                } else if (s=="VIBRATORNR") {
-                  if (!(LCompareEqual(p, ""))&&Other.IsNumber(p).ToLower(cul)=="true") {
-                    var__inidatei_vibratornr = p;
+                  matched = true;
+                } else if (selector=="VIBRATORNR") {
+                  if (!(LCompareEqual(value, ""))&&Other.IsNumber(value).ToLower(cul)=="true") {
+                    var__inidatei_vibratornr = value;
                   } else {
                     var__inidatei_vibratornr = "1";
                   }
-                  r = true;
-                } else if (s=="PHONEAKTIV") {
+                  matched = true;
+                } else if (selector=="PHONEAKTIV") {
                   // Only the exact value "1" turns a flag on. Any other value, including "yes" or
                   // an empty one, stores "0".
-                  if (LCompareEqual(p, "1")) {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_phoneaktiv = "1";
                   } else {
                     var__inidatei_phoneaktiv = "0";
                   }
-                  r = true;
-                } else if (s=="PHONEPROFILENORMAL") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="PHONEPROFILENORMAL") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_phoneprofilenormal = "1";
                   } else {
                     var__inidatei_phoneprofilenormal = "0";
                   }
-                  r = true;
-                } else if (s=="PHONEPROFILESILENT") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="PHONEPROFILESILENT") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_phoneprofilesilent = "1";
                   } else {
                     var__inidatei_phoneprofilesilent = "0";
                   }
-                  r = true;
-                } else if (s=="PHONEPROFILEVIBRATE") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="PHONEPROFILEVIBRATE") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_phoneprofilevibrate = "1";
                   } else {
                     var__inidatei_phoneprofilevibrate = "0";
                   }
-                  r = true;
-                } else if (s=="PHONEPATTERN") {
-                  if (!(LCompareEqual(p, ""))) {
+                  matched = true;
+                } else if (selector=="PHONEPATTERN") {
+                  if (!(LCompareEqual(value, ""))) {
                     // The value is split on commas. Each piece must be numeric, so "500,200" gives
                     // two entries, while "500,,200" has an empty piece that is checked like any
                     // other.
-                    var__inidatei_phonepattern = p.Split(",".ToCharArray());
-                    b = "0";
-                    t = ((System.Array)var__inidatei_phonepattern).GetLength(0)-1;
-                    u = double.Parse(b, (System.IFormatProvider)cul);
-                    while (u<=t) {
-                      // The index round-trips through the string b so the element is read with the
-                      // same text-to-number parsing used elsewhere. u and b always hold the same
-                      // count.
-                      if (Other.IsNumber(e = ((string[])var__inidatei_phonepattern)[(int)(b == ""? 0: double.Parse(b, (System.IFormatProvider)cul))])
+                    var__inidatei_phonepattern = value.Split(",".ToCharArray());
+                    index = "0";
+                    phoneLastIndex = ((System.Array)var__inidatei_phonepattern).GetLength(0)-1;
+                    phoneCounter = double.Parse(index, cul);
+                    while (phoneCounter<=phoneLastIndex) {
+                      // The index round-trips through the string index so the element is read with
+                      // the same text-to-number parsing used elsewhere. phoneCounter and index always
+                      // hold the same count.
+                      if (Other.IsNumber(((string[])var__inidatei_phonepattern)[(int)(index == ""? 0: double.Parse(index, cul))])
                        =="false") {
                         System.Windows.Forms.MessageBox.Show("INI-File error 03. See Help", var__inidatei_csappname,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Question,
-                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString((System.IFormatProvider)
-                        cul);
+                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                         // One bad element discards the whole pattern in favour of {"500","500"},
                         // and the loop stops at the first bad element, so only one message is
                         // shown.
                         var__inidatei_phonepattern = new string[]{"500","500"};
                         break;
                       }
-                      u = u+1;
-                      b = u.ToString((System.IFormatProvider)cul);
+                      phoneCounter = phoneCounter+1;
+                      index = phoneCounter.ToString(cul);
                     }
                   } else {
                     System.Windows.Forms.MessageBox.Show("INI-File error 04. See Help",
                     var__inidatei_csappname, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Question,
-                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(
-                    (System.IFormatProvider)cul);
+                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                     var__inidatei_phonepattern = new string[]{"500","500"};
                   }
                   // The count is taken after any reset, so it always matches the array actually
                   // stored.
-                  var__inidatei_phoneanzarray = ((System.Array)var__inidatei_phonepattern).
-                  GetLength(0).ToString((System.IFormatProvider)cul);
-                  r = true;
-                } else if (s=="SMSAKTIV") {
-                  if (LCompareEqual(p, "1")) {
+                  var__inidatei_phoneanzarray = ((System.Array)var__inidatei_phonepattern).GetLength(0).ToString(cul);
+                  matched = true;
+                } else if (selector=="SMSAKTIV") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_smsaktiv = "1";
                   } else {
                     var__inidatei_smsaktiv = "0";
                   }
-                  r = true;
-                } else if (s=="SMSALTERNATIVE") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="SMSALTERNATIVE") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_smsalternative = "1";
                   } else {
                     var__inidatei_smsalternative = "0";
                   }
-                  r = true;
-                } else if (s=="SMSPROFILENORMAL") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="SMSPROFILENORMAL") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_smsprofilenormal = "1";
                   } else {
                     var__inidatei_smsprofilenormal = "0";
                   }
-                  r = true;
-                } else if (s=="SMSPROFILESILENT") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="SMSPROFILESILENT") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_smsprofilesilent = "1";
                   } else {
                     var__inidatei_smsprofilesilent = "0";
                   }
-                  r = true;
-                } else if (s=="SMSPROFILEVIBRATE") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="SMSPROFILEVIBRATE") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_smsprofilevibrate = "1";
                   } else {
                     var__inidatei_smsprofilevibrate = "0";
                   }
-                  r = true;
-                } else if (s=="SMSREPEATPATTERN") {
+                  matched = true;
+                } else if (selector=="SMSREPEATPATTERN") {
                   // A non-numeric repeat value leaves the previous value untouched. A numeric
                   // value outside 1 to 98 is reset to "1", for example 0 or 99 gives "1" and 5
                   // stays "5".
-                  if (Other.IsNumber(p)=="true") {
-                    if ((p == ""? 0: double.Parse(p, (System.IFormatProvider)cul))>0
-                    &&(p == ""? 0: double.Parse(p, (System.IFormatProvider)cul))<99) {
-                      var__inidatei_smsrepeatpattern = p.Replace(" ", "");
+                  if (Other.IsNumber(value)=="true") {
+                    if ((value == ""? 0: double.Parse(value, cul))>0
+                    &&(value == ""? 0: double.Parse(value, cul))<99) {
+                      var__inidatei_smsrepeatpattern = value.Replace(" ", "");
                     } else {
                       var__inidatei_smsrepeatpattern = "1";
                     }
                   }
-                  r = true;
-                } else if (s=="SMSPATTERN") {
-                  if (!(LCompareEqual(p, ""))) {
-                    var__inidatei_smspattern = p.Split(",".ToCharArray());
-                    b = "0";
-                    v = ((System.Array)var__inidatei_smspattern).GetLength(0)-1;
-                    w = double.Parse(b, (System.IFormatProvider)cul);
-                    while (w<=v) {
-                      if (Other.IsNumber(d = ((string[])var__inidatei_smspattern)[(int)(b == ""? 0: double.Parse(b, (System.IFormatProvider)cul))])
+                  matched = true;
+                } else if (selector=="SMSPATTERN") {
+                  if (!(LCompareEqual(value, ""))) {
+                    var__inidatei_smspattern = value.Split(",".ToCharArray());
+                    index = "0";
+                    smsLastIndex = ((System.Array)var__inidatei_smspattern).GetLength(0)-1;
+                    smsCounter = double.Parse(index, cul);
+                    while (smsCounter<=smsLastIndex) {
+                      if (Other.IsNumber(((string[])var__inidatei_smspattern)[(int)(index == ""? 0: double.Parse(index, cul))])
                        =="false") {
                         System.Windows.Forms.MessageBox.Show("INI-File error 05. See Help", var__inidatei_csappname,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Question,
-                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString((System.IFormatProvider)
-                        cul);
+                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                         // On a bad element the SMS pattern is reset to {"500","500"}, not to its
                         // own starting default of {"200","200"}.
                         var__inidatei_smspattern = new string[]{"500","500"};
                         break;
                       }
-                      w = w+1;
-                      b = w.ToString((System.IFormatProvider)cul);
+                      smsCounter = smsCounter+1;
+                      index = smsCounter.ToString(cul);
                     }
                   } else {
                     System.Windows.Forms.MessageBox.Show("INI-File error 06. See Help",
                     var__inidatei_csappname, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Question,
-                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(
-                    (System.IFormatProvider)cul);
+                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                     var__inidatei_smspattern = new string[]{"500","500"};
                   }
-                  var__inidatei_smsanzarray = ((System.Array)var__inidatei_smspattern).GetLength(0).
-                  ToString((System.IFormatProvider)cul);
-                  r = true;
-                } else if (s=="EMAILAKTIV") {
-                  if (LCompareEqual(p, "1")) {
+                  var__inidatei_smsanzarray = ((System.Array)var__inidatei_smspattern).GetLength(0).ToString(cul);
+                  matched = true;
+                } else if (selector=="EMAILAKTIV") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_emailaktiv = "1";
                   } else {
                     var__inidatei_emailaktiv = "0";
                   }
-                  r = true;
-                } else if (s=="EMAILPROFILENORMAL") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="EMAILPROFILENORMAL") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_emailprofilenormal = "1";
                   } else {
                     var__inidatei_emailprofilenormal = "0";
                   }
-                  r = true;
-                } else if (s=="EMAILPROFILESILENT") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="EMAILPROFILESILENT") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_emailprofilesilent = "1";
                   } else {
                     var__inidatei_emailprofilesilent = "0";
                   }
-                  r = true;
-                } else if (s=="EMAILPROFILEVIBRATE") {
-                  if (LCompareEqual(p, "1")) {
+                  matched = true;
+                } else if (selector=="EMAILPROFILEVIBRATE") {
+                  if (LCompareEqual(value, "1")) {
                     var__inidatei_emailprofilevibrate = "1";
                   } else {
                     var__inidatei_emailprofilevibrate = "0";
                   }
-                  r = true;
-                } else if (s=="EMAILREPEATPATTERN") {
-                  if (Other.IsNumber(p)=="true") {
-                    if ((p == ""? 0: double.Parse(p, (System.IFormatProvider)cul))>0
-                    &&(p == ""? 0: double.Parse(p, (System.IFormatProvider)cul))<99) {
-                      var__inidatei_emailrepeatpattern = p.Replace(" ", "");
+                  matched = true;
+                } else if (selector=="EMAILREPEATPATTERN") {
+                  if (Other.IsNumber(value)=="true") {
+                    if ((value == ""? 0: double.Parse(value, cul))>0
+                    &&(value == ""? 0: double.Parse(value, cul))<99) {
+                      var__inidatei_emailrepeatpattern = value.Replace(" ", "");
                     } else {
                       var__inidatei_emailrepeatpattern = "1";
                     }
                   }
-                  r = true;
-                } else if (s=="EMAILPATTERN") {
-                  if (!(LCompareEqual(p, ""))) {
-                    var__inidatei_emailpattern = p.Split(",".ToCharArray());
-                    b = "0";
-                    x = ((System.Array)var__inidatei_emailpattern).GetLength(0)-1;
-                    y = double.Parse(b, (System.IFormatProvider)cul);
-                    while (y<=x) {
-                      if (Other.IsNumber(n = ((string[])var__inidatei_emailpattern)[(int)(b == ""? 0: double.Parse(b, (System.IFormatProvider)cul))])
+                  matched = true;
+                } else if (selector=="EMAILPATTERN") {
+                  if (!(LCompareEqual(value, ""))) {
+                    var__inidatei_emailpattern = value.Split(",".ToCharArray());
+                    index = "0";
+                    emailLastIndex = ((System.Array)var__inidatei_emailpattern).GetLength(0)-1;
+                    emailCounter = double.Parse(index, cul);
+                    while (emailCounter<=emailLastIndex) {
+                      if (Other.IsNumber(((string[])var__inidatei_emailpattern)[(int)(index == ""? 0: double.Parse(index, cul))])
                        =="false") {
                         System.Windows.Forms.MessageBox.Show("INI-File error 07. See Help", var__inidatei_csappname,
                         System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Question,
-                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString((System.IFormatProvider)
-                        cul);
+                        System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                         // On a bad element the e-mail pattern is reset to {"500","500"}, not to
                         // its own starting default of {"200","200"}.
                         var__inidatei_emailpattern = new string[]{"500","500"};
                         break;
                       }
-                      y = y+1;
-                      b = y.ToString((System.IFormatProvider)cul);
+                      emailCounter = emailCounter+1;
+                      index = emailCounter.ToString(cul);
                     }
                   } else {
                     System.Windows.Forms.MessageBox.Show("INI-File error 08. See Help",
                     var__inidatei_csappname, System.Windows.Forms.MessageBoxButtons.OK,
                     System.Windows.Forms.MessageBoxIcon.Question,
-                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(
-                    (System.IFormatProvider)cul);
+                    System.Windows.Forms.MessageBoxDefaultButton.Button1).ToString(cul);
                     var__inidatei_emailpattern = new string[]{"500","500"};
                   }
-                  var__inidatei_emailanzarray = ((System.Array)var__inidatei_emailpattern).GetLength(0).
-                  ToString((System.IFormatProvider)cul);
-                  r = true;
+                  var__inidatei_emailanzarray = ((System.Array)var__inidatei_emailpattern).GetLength(0).ToString(cul);
+                  matched = true;
                 }
-                if (r||!(s=="")) {
+                if (matched||!(selector=="")) {
                   break;
                 }
-                s = "0";
+                selector = "0";
               }
             }
-            if ((q = ((System.IO.StreamReader)htStreams[(object)"_inidatei_con1"]).ReadLine())!=
+            if ((nextLine = ((System.IO.StreamReader)htStreams["_inidatei_con1"]).ReadLine())!=
             null) {
-              o = q;
+              line = nextLine;
             }
             else{
-              o = "@eof@";
+              line = "@eof@";
             }
           }
           // The stream is closed and its key removed so the next call can add it again.
-          if (htStreams.Contains((object)"_inidatei_con1")) {
-            ((IStream)htStreams[(object)"_inidatei_con1"]).Close();
-            htStreams.Remove((object)"_inidatei_con1");
+          if (htStreams.Contains("_inidatei_con1")) {
+            ((IStream)htStreams["_inidatei_con1"]).Close();
+            htStreams.Remove("_inidatei_con1");
             System.GC.Collect();
           }
         }
-        aa = "";
-      } catch (Exception e79) {
-        ShowError(e79, "__inidatei_iniread");
-        aa = "";
+        return "";
+      } catch (Exception e) {
+        ShowError(e, "__inidatei_iniread");
+        return "";
       }
-      return aa;
     }
     /// <summary>
     /// Applies the language picked in the list by copying VIBRO.&lt;name&gt;.LNG over VIBRO.LNG,
@@ -496,7 +475,6 @@ namespace Telnorel
     /// </summary>
     private string __main_listsprache_click()
     {
-      string b;
       try {
         // The copy runs only when the last clicked index falls inside the list. The language file
         // is reloaded either way.
@@ -525,12 +503,11 @@ namespace Telnorel
         __main_createoberflaeche();
         // The main list is brought to the front so the rebuild ends on the main screen.
         __main_listhaupt.BringToFront();
-        b = "";
-      } catch (Exception e80) {
-        ShowError(e80, "__main_listsprache_click");
-        b = "";
+        return "";
+      } catch (Exception e) {
+        ShowError(e, "__main_listsprache_click");
+        return "";
       }
-      return b;
     }
     private string __main_main_close()
     {
@@ -543,8 +520,8 @@ namespace Telnorel
           CloseProgram();
         }
         return "";
-      } catch (Exception e81) {
-        ShowError(e81, "__main_main_close");
+      } catch (Exception e) {
+        ShowError(e, "__main_main_close");
         return "";
       }
     }
