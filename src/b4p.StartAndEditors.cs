@@ -10,9 +10,9 @@ namespace Telnorel
 		/// </summary>
 		private string __main_app_start()
 		{
-			string returnValue = "";
+			string varMajorVersion = "";
 			System.Collections.ArrayList varColl;
-			string varHtkK;
+			string varListKey;
 
 			try { 
 				
@@ -42,10 +42,10 @@ namespace Telnorel
 				CEnhancedObject.htShemotAzamim[__main_dzhw1] = "__main_dzhw1";
 				// Only the first character of NetVersion is checked. For example, "3.5" gives "3"
 				// and passes, while "1.0" gives "1", which is below 2, and the program closes.
-				returnValue = Other.SubString(__main_hardware.NetVersion, 0, 1);
-				if (Other.IsNumber(returnValue).ToLower(cul) == "true"){
-					if ((returnValue == "" ? 0 : double.Parse(returnValue, cul)) < 2){
-						((int)System.Windows.Forms.MessageBox.Show((string)(string)((string)(("Wrong .Net-Framework Current: ") + (__main_hardware.NetVersion))), (string)(""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+				varMajorVersion = Other.SubString(__main_hardware.NetVersion, 0, 1);
+				if (Other.IsNumber(varMajorVersion).ToLower(cul) == "true"){
+					if ((varMajorVersion == "" ? 0 : double.Parse(varMajorVersion, cul)) < 2){
+						System.Windows.Forms.MessageBox.Show("Wrong .Net-Framework Current: " + __main_hardware.NetVersion, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 						// The program closes through the main form when one exists, otherwise
 						// directly. The early return keeps the rest of startup from running on a
 						// runtime that was rejected.
@@ -59,7 +59,7 @@ namespace Telnorel
 					}
 				}
 				else{
-					((int)System.Windows.Forms.MessageBox.Show((string)(string)("Error reading .Net-Framework Version"), (string)(""), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+					System.Windows.Forms.MessageBox.Show("Error reading .Net-Framework Version", "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1);
 					if ((object)mainForm != null){
 						mainForm.Close();
 					}
@@ -129,9 +129,9 @@ namespace Telnorel
 				varColl = new System.Collections.ArrayList();
 				// A Hashtable Add throws on a key that already exists, so the old collection for
 				// this key is removed before the new empty one is added.
-				varHtkK = "_" + Telnorel.Other.FixRuntimeControlName("DirListe", "main").ToLower(cul);
-				htControls.Remove((object)varHtkK);
-				htControls.Add((object)varHtkK, varColl);
+				varListKey = "_" + Telnorel.Other.FixRuntimeControlName("DirListe", "main").ToLower(cul);
+				htControls.Remove(varListKey);
+				htControls.Add(varListKey, varColl);
 				__main_createoberflaeche();
 				// The change flag is cleared after the interface is built, so nothing set while
 				// building counts as a user edit.
@@ -341,9 +341,9 @@ namespace Telnorel
 		private string __main_patternbuttonzurueck_click()
 		{
 			string var__return = "";
-			string varER = "";
-			double varSobSpalot;
-			double varMnMnOneMinusCounter;
+			string varIndex = "";
+			double varCounter;
+			double varLastIndex;
 			bool varCheckDone;
 			string varSwitchValue;
 
@@ -370,20 +370,16 @@ namespace Telnorel
 						((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
 					}
 
-					varER = "0";
-					for (varSobSpalot=double.Parse(varER,cul), varMnMnOneMinusCounter=((var__main_spattern==null?0:((System.Array)var__main_spattern).GetLength(0)) - (double)(1)); varSobSpalot<=varMnMnOneMinusCounter; varSobSpalot++) {
+					varIndex = "0";
+					for (varCounter=double.Parse(varIndex,cul), varLastIndex=((var__main_spattern==null?0:((System.Array)var__main_spattern).GetLength(0)) - (double)(1)); varCounter<=varLastIndex; varCounter++) {
 						// The element number in the message counts from 1. For example, an error
 						// in element index 0 is reported as "1".
-						if (Other.IsNumber(((var__main_spattern==null?(string[])null:(string[])var__main_spattern)[(int)(varER==""?0:double.Parse(varER,cul))]))=="false"){
-							((int)System.Windows.Forms.MessageBox.Show((string)((string)(var__lang_allgpattern_error03) + (string)((string)(" ") + (string)((string)(((double)((varER==""?0:double.Parse(varER,cul)) + (double)(1))).ToString(cul)) + (string)((string)(" ") + (string)(var__lang_allgpattern_error04))))), (string)("VibroCFG"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
+						if (Other.IsNumber(((var__main_spattern==null?(string[])null:(string[])var__main_spattern)[(int)(varIndex==""?0:double.Parse(varIndex,cul))]))=="false"){
+							((int)System.Windows.Forms.MessageBox.Show((string)((string)(var__lang_allgpattern_error03) + (string)((string)(" ") + (string)((string)(((double)((varIndex==""?0:double.Parse(varIndex,cul)) + (double)(1))).ToString(cul)) + (string)((string)(" ") + (string)(var__lang_allgpattern_error04))))), (string)("VibroCFG"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button1)).ToString(cul);
 							var__return = "true";
 							((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
 						}
-						{
-							double tmpIncrementerReturnValue1;
-							tmpIncrementerReturnValue1 = (varER==""?0:double.Parse(varER,cul)) + (double)(1);
-							varER = ((double)(tmpIncrementerReturnValue1)).ToString(cul);
-						}
+						varIndex = ((varIndex==""?0:double.Parse(varIndex,cul)) + 1).ToString(cul);
 					}
 				}
 				else{
@@ -437,18 +433,11 @@ namespace Telnorel
 		/// </summary>
 		private string __main_pattern_update()
 		{
-			string varReturnValue = "";
-			string varReturnValue2 = "";
-			string varHtkV = "";
-			string varHtmV = "";
-			string varER = "";
+			string varIndex = "";
+			string varJoined = "";
 			bool varCheckDone;
-			double varSobSpalot;
-			double varMnMnOneMinusCounter;
-			double varSobSpalot2;
-			double varMnMnOneMinusCounter2;
-			double varSobSpalot3;
-			double varMnMnOneMinusCounter3;
+			double varCounter;
+			double varLastIndex;
 			string varSwitchValue;
 
 			try { 
@@ -459,59 +448,47 @@ namespace Telnorel
 
 				while (true){
 						if (varSwitchValue==("1")){
-					varReturnValue2 = "";
-					varReturnValue = "0";
-					for (varSobSpalot=double.Parse(varReturnValue,cul), varMnMnOneMinusCounter=(((System.Array)var__inidatei_phonepattern).GetLength(0) - (double)(1)); varSobSpalot<=varMnMnOneMinusCounter; varSobSpalot++) {
-						varReturnValue2 = (string)((string)(varReturnValue2) + (string)((string)((varHtkV = ((string[])var__inidatei_phonepattern)[(int)(varReturnValue==""?0:double.Parse(varReturnValue,cul))]))==null?"":(string)varHtkV));
-						if ((double)(varReturnValue==""?0:double.Parse(varReturnValue,cul)) < (double)(((System.Array)var__inidatei_phonepattern).GetLength(0) - (double)(1))){
-							varReturnValue2 = (string)((string)(varReturnValue2) + (string)(","));
+					varJoined = "";
+					varIndex = "0";
+					for (varCounter=double.Parse(varIndex,cul), varLastIndex=(((System.Array)var__inidatei_phonepattern).GetLength(0) - (double)(1)); varCounter<=varLastIndex; varCounter++) {
+						varJoined = varJoined + (((string[])var__inidatei_phonepattern)[(int)(varIndex==""?0:double.Parse(varIndex,cul))] ?? "");
+						if ((double)(varIndex==""?0:double.Parse(varIndex,cul)) < (double)(((System.Array)var__inidatei_phonepattern).GetLength(0) - (double)(1))){
+							varJoined = varJoined + ",";
 						}
-						{
-							double tmpIncrementerReturnValue4;
-							tmpIncrementerReturnValue4 = (varReturnValue==""?0:double.Parse(varReturnValue,cul)) + (double)(1);
-							varReturnValue = ((double)(tmpIncrementerReturnValue4)).ToString(cul);
-						}
+						varIndex = ((varIndex==""?0:double.Parse(varIndex,cul)) + 1).ToString(cul);
 					}
-					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varReturnValue2;
+					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varJoined;
 					// The joined text is kept so the back button can tell whether the user edited
 					// it.
-					var__main_spatterntextboxsave = varReturnValue2;
+					var__main_spatterntextboxsave = varJoined;
 					varCheckDone = true;
 				}
 				else if (varSwitchValue==("2")){
-					varReturnValue2 = "";
-					varReturnValue = "0";
-					for (varSobSpalot2=double.Parse(varReturnValue,cul), varMnMnOneMinusCounter2=(((System.Array)var__inidatei_smspattern).GetLength(0) - (double)(1)); varSobSpalot2<=varMnMnOneMinusCounter2; varSobSpalot2++) {
-						varReturnValue2 = (string)((string)(varReturnValue2) + (string)((string)((varHtmV = ((string[])var__inidatei_smspattern)[(int)(varReturnValue==""?0:double.Parse(varReturnValue,cul))]))==null?"":(string)varHtmV));
-						if ((double)(varReturnValue==""?0:double.Parse(varReturnValue,cul)) < (double)(((System.Array)var__inidatei_smspattern).GetLength(0) - (double)(1))){
-							varReturnValue2 = (string)((string)(varReturnValue2) + (string)(","));
+					varJoined = "";
+					varIndex = "0";
+					for (varCounter=double.Parse(varIndex,cul), varLastIndex=(((System.Array)var__inidatei_smspattern).GetLength(0) - (double)(1)); varCounter<=varLastIndex; varCounter++) {
+						varJoined = varJoined + (((string[])var__inidatei_smspattern)[(int)(varIndex==""?0:double.Parse(varIndex,cul))] ?? "");
+						if ((double)(varIndex==""?0:double.Parse(varIndex,cul)) < (double)(((System.Array)var__inidatei_smspattern).GetLength(0) - (double)(1))){
+							varJoined = varJoined + ",";
 						}
-						{
-							double tmpIncrementerReturnValue5;
-							tmpIncrementerReturnValue5 = (varReturnValue==""?0:double.Parse(varReturnValue,cul)) + (double)(1);
-							varReturnValue = ((double)(tmpIncrementerReturnValue5)).ToString(cul);
-						}
+						varIndex = ((varIndex==""?0:double.Parse(varIndex,cul)) + 1).ToString(cul);
 					}
-					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varReturnValue2;
-					var__main_spatterntextboxsave = varReturnValue2;
+					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varJoined;
+					var__main_spatterntextboxsave = varJoined;
 					varCheckDone = true;
 				}
 				else if (varSwitchValue==("3")){
-					varReturnValue2 = "";
-					varReturnValue = "0";
-					for (varSobSpalot3=double.Parse(varReturnValue,cul), varMnMnOneMinusCounter3=(((System.Array)var__inidatei_emailpattern).GetLength(0) - (double)(1)); varSobSpalot3<=varMnMnOneMinusCounter3; varSobSpalot3++) {
-						varReturnValue2 = (string)((string)(varReturnValue2) + (string)((string)((varER = ((string[])var__inidatei_emailpattern)[(int)(varReturnValue==""?0:double.Parse(varReturnValue,cul))]))==null?"":(string)varER));
-						if ((double)(varReturnValue==""?0:double.Parse(varReturnValue,cul)) < (double)(((System.Array)var__inidatei_emailpattern).GetLength(0) - (double)(1))){
-							varReturnValue2 = (string)((string)(varReturnValue2) + (string)(","));
+					varJoined = "";
+					varIndex = "0";
+					for (varCounter=double.Parse(varIndex,cul), varLastIndex=(((System.Array)var__inidatei_emailpattern).GetLength(0) - (double)(1)); varCounter<=varLastIndex; varCounter++) {
+						varJoined = varJoined + (((string[])var__inidatei_emailpattern)[(int)(varIndex==""?0:double.Parse(varIndex,cul))] ?? "");
+						if ((double)(varIndex==""?0:double.Parse(varIndex,cul)) < (double)(((System.Array)var__inidatei_emailpattern).GetLength(0) - (double)(1))){
+							varJoined = varJoined + ",";
 						}
-						{
-							double tmpIncrementerReturnValue6;
-							tmpIncrementerReturnValue6 = (varReturnValue==""?0:double.Parse(varReturnValue,cul)) + (double)(1);
-							varReturnValue = ((double)(tmpIncrementerReturnValue6)).ToString(cul);
-						}
+						varIndex = ((varIndex==""?0:double.Parse(varIndex,cul)) + 1).ToString(cul);
 					}
-					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varReturnValue2;
-					var__main_spatterntextboxsave = varReturnValue2;
+					((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text = varJoined;
+					var__main_spatterntextboxsave = varJoined;
 					varCheckDone = true;
 				}
 					if (varCheckDone || (varSwitchValue!="")){
