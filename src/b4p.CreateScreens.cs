@@ -27,7 +27,7 @@ namespace Telnorel
             string abouthoehe_ = "";
             string linksabstand_ = "";
             string patternhoehe_ = "";
-            string rechtsabstand_ = "";
+            string aboutbeschreibunghoehe_ = "";
 
             // Controls are registered in htControls under "_" plus the lowercased runtime name.
             // The later lookups such as "__main_pattern" depend on that exact key form, so any
@@ -55,9 +55,7 @@ namespace Telnorel
                 __main_listphone.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
 
                 __main_listsms.BackColor = (int)zahlwert(var__main_cbackcolor);
-                // ListSMS is given a literal 40 rather than copying ListHaupt's height. It only
-                // matches as long as ListHaupt stays at 40.
-                __main_listsms.ItemHeight = (int)(40);
+                __main_listsms.ItemHeight = (int)(__main_listhaupt.ItemHeight);
                 __main_listsms.SeparateItemsWithRectangle = bool.Parse("true".ToLower(cul));
 
                 __main_listemail.BackColor = (int)zahlwert(var__main_cbackcolor);
@@ -629,9 +627,7 @@ namespace Telnorel
                 // second label is only 30 high, so it leaves a 10-pixel gap above the button.
                 abouthoehe_ = "50";
 
-                // Despite its name, this value is used as a vertical position in the About panel,
-                // not as a right margin.
-                rechtsabstand_ = "120";
+                aboutbeschreibunghoehe_ = "120";
 
                 string parentAbout = Telnorel.Other.FixRuntimeControlName("frmMain", "main").ToLower(cul);
                 CEnhancedPanel __panel4 = new CEnhancedPanel(this);
@@ -672,7 +668,7 @@ namespace Telnorel
                 CEnhancedLabel __label8 = new CEnhancedLabel(this);
                 __label8.name = "_" + Telnorel.Other.FixRuntimeControlName("AboutBeschreibung", "main").ToLower(cul);
                 __label8.Left = (int)0;
-                __label8.Top = (int)zahlwert(rechtsabstand_);
+                __label8.Top = (int)zahlwert(aboutbeschreibunghoehe_);
                 __label8.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
                 __label8.Height = (int)(30);
                 __label8.Text = "author@mail.example";
@@ -693,7 +689,7 @@ namespace Telnorel
                 __button10.Left = (int)0;
                 // The donate button is placed relative to the second label's top, so moving that
                 // label moves this button with it.
-                __button10.Top = (int)(zahlwert(rechtsabstand_) + 40);
+                __button10.Top = (int)(zahlwert(aboutbeschreibunghoehe_) + 40);
                 __button10.Width = (int)(System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width / fixX);
                 __button10.Height = (int)(__main_listhaupt.ItemHeight);
                 __button10.Text = "Donate";
@@ -732,7 +728,7 @@ namespace Telnorel
                 // callers cannot tell the two apart from the result.
                 return "";
             }
-            catch (Exception __exc) { ShowError(__exc, "__main_createoberflaeche"); return ""; }
+            catch (Exception e) { ShowError(e, "__main_createoberflaeche"); return ""; }
         }
     }
 }

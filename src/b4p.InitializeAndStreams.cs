@@ -115,9 +115,9 @@ namespace Telnorel
                 // Resetting the selection to "0" is reached only when nothing above threw.
                 var__main_izahlenauswahl = "0";
             }
-            catch (Exception _e_)
+            catch (Exception e)
             {
-                ShowError(_e_, "__main_zahlenbuttonzurueck_click");
+                ShowError(e, "__main_zahlenbuttonzurueck_click");
             }
             return "";
         }

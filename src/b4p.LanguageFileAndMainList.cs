@@ -12,7 +12,7 @@ public partial class b4p {
          var___lang_varname;
          __lang_init(); 
          var___lang_filename = b4pdir + "\\VIBRO.LNG"; 
-         if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var___lang_filename))).ToString(cul).ToLower(cul).ToLower(cul)=="true") 
+         if ((System.IO.File.Exists(System.IO.Path.Combine(b4pdir, var___lang_filename))).ToString(cul).ToLower(cul)=="true") 
          {
             htStreams.Add("_lang_con1", new CStreamReader(System.IO.Path.Combine(b4pdir, 
             var___lang_filename), System.Text.Encoding.UTF8));
@@ -287,34 +287,34 @@ public partial class b4p {
    private string __main_patternbuttontest_click() {
       string __main_patternbuttontest_click = "";
       try {
-         string n = "", var___main_varname, var___main_intcount, var___main_schalter;
-         double var___main_intcounter, var___main_loopcount;
-         var___main_varname = "false"; 
+         string var___main_element = "", var___main_patternerror, var___main_intcount, var___main_schalter;
+         double var___main_lastindex, var___main_loopcount;
+         var___main_patternerror = "false"; 
          if (!LCompareEqual(((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text,"")) 
          {
             var__main_spattern = ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Text.Split(",".ToCharArray());
             if (((System.Array)var__main_spattern).GetLength(0) < 2d) 
             {
                MessageBox.Show(var__lang_allgpattern_error01, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString(cul);
-               var___main_varname = "true"; 
+               var___main_patternerror = "true"; 
                
                ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
             }
             if ((((System.Array)var__main_spattern).GetLength(0) % 2d).ToString(cul) != "0") 
             {
                MessageBox.Show(var__lang_allgpattern_error02, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString(cul);
-               var___main_varname = "true"; 
+               var___main_patternerror = "true"; 
                
                ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
             }
             var___main_intcount = "0"; 
-            var___main_intcounter = ((System.Array)var__main_spattern).GetLength(0) - 1d;  var___main_loopcount=double.Parse(var___main_intcount, cul);
-            while(var___main_loopcount<= var___main_intcounter) {
-               n = ((string[])var__main_spattern)[(int)(var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))];
-               if (LCompareEqual(this.Other.IsNumber(n == null ? "" : n),"false")) 
+            var___main_lastindex = ((System.Array)var__main_spattern).GetLength(0) - 1d;  var___main_loopcount=double.Parse(var___main_intcount, cul);
+            while(var___main_loopcount<= var___main_lastindex) {
+               var___main_element = ((string[])var__main_spattern)[(int)(var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))];
+               if (LCompareEqual(this.Other.IsNumber(var___main_element == null ? "" : var___main_element),"false")) 
                {
                   MessageBox.Show(var__lang_allgpattern_error03 + " " + ((var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))+1d).ToString(cul) + " " + var__lang_allgpattern_error04, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString(cul);
-                  var___main_varname = "true"; 
+                  var___main_patternerror = "true"; 
                   
                   ((Telnorel.EnhancedControls.CEnhancedTextBox)htControls["__main_patterntextbox"]).Focus();
                }
@@ -325,10 +325,10 @@ public partial class b4p {
          else 
          {
             MessageBox.Show(var__lang_allgpattern_error05, "VibroCFG", MessageBoxButtons.OK, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1).ToString(cul);
-            var___main_varname = "true"; 
+            var___main_patternerror = "true"; 
             
          }
-         if (LCompareEqual(var___main_varname,"false")) 
+         if (LCompareEqual(var___main_patternerror,"false")) 
          {
             var___main_intcount = "0"; 
             var___main_schalter = "false";
@@ -346,8 +346,8 @@ public partial class b4p {
                   var___main_schalter = "true"; 
                   
                }
-               n =  ((string[])var__main_spattern)[(int)(var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))]; 	
-               System.Threading.Thread.Sleep((int)(n==null ? 0d : double.Parse(n == "" ? "0" : n, cul)));
+               var___main_element =  ((string[])var__main_spattern)[(int)(var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))]; 	
+               System.Threading.Thread.Sleep((int)(var___main_element==null ? 0d : double.Parse(var___main_element == "" ? "0" : var___main_element, cul)));
                var___main_intcount = ((var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul))+1d).ToString(cul); 
                
             }while((var___main_intcount=="" ? 0d : double.Parse(var___main_intcount, cul)) < ((System.Array)var__main_spattern).GetLength(0)); 
@@ -416,9 +416,6 @@ public partial class b4p {
    private string __main_listhaupt_click() {
       string __main_listhaupt_click = "";
       try {
-         string var___main_varname;
-         var___main_varname = "false"; 
-         
          switch(__main_listhaupt.LastClickedIndex.ToString(cul)) 
          {
             case  "1":
@@ -453,38 +450,24 @@ public partial class b4p {
                   __main_listitem.Text = var__lang_allgvibrorun_text01;
                }
             }
-            var___main_varname = "true"; 
-            
             break;
             case  "2":
             __main_listphone.BringToFront();
-            var___main_varname = "true"; 
-            
             break;
             case  "3":
             __main_listsms.BringToFront();
-            var___main_varname = "true"; 
-            
             break;
             case  "4":
             __main_listemail.BringToFront();
-            var___main_varname = "true"; 
-            
             break;
             case  "5":
             __main_listadvance.BringToFront();
-            var___main_varname = "true"; 
-            
             break;
             case  "6":
             ((Telnorel.EnhancedControls.CEnhancedPanel)htControls["__main_about"]).BringToFront();
-            var___main_varname = "true"; 
-            
             break;
             case  "7":
             __main_main_close();
-            var___main_varname = "true"; 
-            
             break;
             default:
             break;
